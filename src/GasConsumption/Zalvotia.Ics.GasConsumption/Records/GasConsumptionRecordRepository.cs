@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Zalvotia.Ics.GasConsumption.EntityFrameworkCore;
+using Zalvotia.Ics.GasConsumption.Infos;
+using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Domain.Repositories.EntityFrameworkCore;
+using Volo.Abp.EntityFrameworkCore;
+
+namespace Zalvotia.Ics.GasConsumption.Records;
+
+public class GasConsumptionRecordRepository : EfCoreRepository<IGasConsumptionDbContext, GasConsumptionRecord, Guid>, IGasConsumptionRecordRepository
+{
+    public GasConsumptionRecordRepository(IDbContextProvider<IGasConsumptionDbContext> dbContextProvider)
+        : base(dbContextProvider)
+    {
+    }
+
+    public override async Task<IQueryable<GasConsumptionRecord>> WithDetailsAsync()
+    {
+        return (await GetQueryableAsync()).IncludeDetails();
+    }
+}
